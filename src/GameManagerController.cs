@@ -62,6 +62,7 @@ public class GameManagerController : MonoBehaviour
 		// isFinish is cleared so Ctrl+S works again only after the next Finish.
 		this.isFinish = false;
 		this.SetButtonsColor(this.buttons, this.colorTransparent);
+		this.SetButtonsGraphicRawImages(this.buttons, this.wrongRawImages);
 	}
 
 	// Token: 0x0600000E RID: 14 RVA: 0x00003008 File Offset: 0x00001208
