@@ -86,6 +86,7 @@ public class GameTests
 		Scene scene = GameTests.Start(1, 1);
 		string screen = GameTests.Play(scene, "click Age13Plus", "click ButtonReady", "wait 15.5");
 		Assert.Contains("picture scene1", GameTests.Line(screen, "RightImage"));
+		Assert.StartsWith("TimerText \"00:00\"", GameTests.Line(screen, "TimerText"));
 		Assert.Null(GameTests.Line(screen, "PanelWrongImages"));
 		screen = GameTests.Play(scene, "wait 1");
 		Assert.Null(GameTests.Line(screen, "RightImage"));
@@ -117,6 +118,7 @@ public class GameTests
 		Scene scene = GameTests.Start(1, 1);
 		string screen = GameTests.Play(scene, "click Age13Plus", "click ButtonReady", "ctrl R", "wait 10.5");
 		Assert.NotNull(GameTests.Line(screen, "PanelWrongImages"));
+		Assert.StartsWith("TimerText \"00:00\"", GameTests.Line(screen, "TimerText"));
 		screen = GameTests.Play(scene, "wait 1");
 		Assert.Null(GameTests.Line(screen, "PanelWrongImages"));
 		Assert.EndsWith("#FFFFFFFF", GameTests.Line(screen, "Button1"));
