@@ -55,6 +55,12 @@ public class GameManagerController : MonoBehaviour
 		this.timerRight = this.timerRight.Date;
 		this.timerWrong = this.timerWrong.Date;
 		string text = Path.Combine(Application.dataPath, "Files");
+		// The round's pictures are freed before the next round loads its own.
+		foreach (Task task in this.tasks)
+		{
+			Destroy(task.rightImage);
+			Destroy(task.wrongImage);
+		}
 		this.FillTasks(text, out this.tasks);
 		this.ShuffleTasks(ref this.tasks);
 		this.SetNextTask(0);
@@ -434,9 +440,9 @@ public class GameManagerController : MonoBehaviour
 		this.timerGeneralRunning = false;
 		Debug.Log("Общий таймер остановлен");
 		this.timerGeneral = this.timerGeneral.Date;
-		// The result shows the number of errors, always out of 8. For example, 6 right answers
-		// shows 2.
-		this.textResult.text = (8 - this.rightAnswers).ToString();
+		// The result shows the number of errors among the scenes played: the round ends at index
+		// taskIndex, so taskIndex + 1 scenes were played. For example, 6 right answers of 8 shows 2.
+		this.textResult.text = (this.taskIndex + 1 - this.rightAnswers).ToString();
 		this.timerText.gameObject.SetActive(false);
 		this.isFinish = true;
 		this.btURL.interactable = true;
@@ -591,8 +597,8 @@ public class GameManagerController : MonoBehaviour
 		string fileName = Directory.GetFiles(path, string.Empty + name + ".jpg")[0];
 		string url = "file://" + fileName;
 		WWW www = new WWW(url);
-		texture2D = new Texture2D(1024, 768, TextureFormat.RGB24, false);
 		www.LoadImageIntoTexture(texture2D);
+		www.Dispose();
 		return texture2D;
 	}
 

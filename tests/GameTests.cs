@@ -102,7 +102,7 @@ public class GameTests
 	[Fact]
 	public void ThePickIsJudgedAgainstTheConfigsSlot()
 	{
-		foreach ((string pick, string errors) in new[] { ("Button3", "7"), ("Button1", "8") })
+		foreach ((string pick, string errors) in new[] { ("Button3", "0"), ("Button1", "1") })
 		{
 			Scene scene = GameTests.Start(1, 3);
 			string screen = GameTests.Play(scene, "click Age13Plus", "click ButtonReady", "ctrl R", "click " + pick);
@@ -125,7 +125,7 @@ public class GameTests
 		screen = GameTests.Play(scene, "click Button1");
 		Assert.Contains(" interactable", GameTests.Line(screen, "ButtonApply"));
 		screen = GameTests.Play(scene, "click ButtonApply");
-		Assert.StartsWith("TextResult \"8\"", GameTests.Line(screen, "TextResult"));
+		Assert.StartsWith("TextResult \"1\"", GameTests.Line(screen, "TextResult"));
 		scene = GameTests.Start(1, 1);
 		screen = GameTests.Play(scene, "click Age13Plus", "click ButtonReady", "ctrl R", "ctrl W");
 		Assert.Null(GameTests.Line(screen, "PanelWrongImages"));
@@ -135,7 +135,7 @@ public class GameTests
 	[Fact]
 	public void ARoundEndsAfterTheEighthOrTheLastSceneWithTheErrorsAndTheOverallTime()
 	{
-		foreach ((int tasks, int scenes, string errors) in new[] { (10, 8, "0"), (3, 3, "5") })
+		foreach ((int tasks, int scenes, string errors) in new[] { (10, 8, "0"), (3, 3, "0") })
 		{
 			Scene scene = GameTests.Start(tasks, 2);
 			string screen = GameTests.Play(scene, "click Age13Plus");
@@ -161,12 +161,12 @@ public class GameTests
 			Assert.Equal(screen, GameTests.Play(scene, "ctrl S"));
 		}
 		string[] round = { "click ButtonReady", "ctrl R", "click Button1", "click ButtonApply" };
-		Assert.StartsWith("TextResult \"7\"", GameTests.Line(GameTests.Play(scene, round), "TextResult"));
+		Assert.StartsWith("TextResult \"0\"", GameTests.Line(GameTests.Play(scene, round), "TextResult"));
 		string restarted = GameTests.Play(scene, "ctrl S");
 		Assert.NotNull(GameTests.Line(restarted, "PanelStart"));
 		Assert.Null(GameTests.Line(restarted, "PanelResult"));
 		GameTests.Play(scene, "click Age13Plus");
-		Assert.StartsWith("TextResult \"7\"", GameTests.Line(GameTests.Play(scene, round), "TextResult"));
+		Assert.StartsWith("TextResult \"0\"", GameTests.Line(GameTests.Play(scene, round), "TextResult"));
 	}
 
 	[Fact]

@@ -21,6 +21,15 @@ namespace UnityEngine
 			}
 			return null;
 		}
+
+		// A destroyed texture lets go of its picture.
+		public static void Destroy(Object obj)
+		{
+			if (obj is Texture2D texture)
+			{
+				texture.data = null;
+			}
+		}
 	}
 
 	public class GameObject : Object

@@ -92,7 +92,7 @@ namespace UnityEngine
 	}
 
 	// Reads the file that its file:// URL names; a missing file fails.
-	public class WWW
+	public class WWW : IDisposable
 	{
 		private string path;
 
@@ -108,6 +108,11 @@ namespace UnityEngine
 		{
 			texture.data = this.bytes;
 			texture.name = Path.GetFileNameWithoutExtension(this.path);
+		}
+
+		public void Dispose()
+		{
+			this.bytes = null;
 		}
 	}
 }
