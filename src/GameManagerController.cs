@@ -20,7 +20,7 @@ public class GameManagerController : MonoBehaviour
 	private void Start()
 	{
 		// Scene images and config.txt are read from a "Files" folder inside Application.dataPath.
-		string text = Path.Combine(Application.dataPath, "Files");
+		string path = Path.Combine(Application.dataPath, "Files");
 		this.x = new int[]
 		{
 			158,
@@ -39,7 +39,7 @@ public class GameManagerController : MonoBehaviour
 		this.SubscribeButtons();
 		// Tasks must be loaded before shuffling, and shuffled before SetNextTask(0) reads
 		// tasks[0].
-		this.FillTasks(text, out this.tasks);
+		this.FillTasks(path, out this.tasks);
 		this.ShuffleTasks(ref this.tasks);
 		this.SetNextTask(0);
 		this.ShowHideElementsByStart();
@@ -54,14 +54,14 @@ public class GameManagerController : MonoBehaviour
 		this.timerGeneral = this.timerGeneral.Date;
 		this.timerRight = this.timerRight.Date;
 		this.timerWrong = this.timerWrong.Date;
-		string text = Path.Combine(Application.dataPath, "Files");
+		string path = Path.Combine(Application.dataPath, "Files");
 		// The round's pictures are freed before the next round loads its own.
 		foreach (Task task in this.tasks)
 		{
 			Destroy(task.rightImage);
 			Destroy(task.wrongImage);
 		}
-		this.FillTasks(text, out this.tasks);
+		this.FillTasks(path, out this.tasks);
 		this.ShuffleTasks(ref this.tasks);
 		this.SetNextTask(0);
 		this.ShowHideElementsByStart();
@@ -104,19 +104,19 @@ public class GameManagerController : MonoBehaviour
 		this.textResult2.gameObject.SetActive(false);
 		// A round shows at most 8 scenes. With 12 tasks this reads "1 из 8"; with 5 tasks it reads
 		// "1 из 5".
-		int num = (this.tasks.Length <= 8) ? this.tasks.Length : 8;
+		int scenesInRound = (this.tasks.Length <= 8) ? this.tasks.Length : 8;
 		this.textReady.text = string.Concat(new object[]
 		{
 			"Дорожная ситуация\n",
 			this.taskIndex + 1,
 			" из ",
-			num
+			scenesInRound
 		});
 		this.textResult2.text = string.Concat(new object[]
 		{
 			this.taskIndex + 1,
 			" из ",
-			num
+			scenesInRound
 		});
 		this.buttonReady.gameObject.SetActive(true);
 		this.btURL.interactable = false;
@@ -464,19 +464,19 @@ public class GameManagerController : MonoBehaviour
 		this.buttonApply.gameObject.SetActive(false);
 		this.panelReady.SetActive(true);
 		this.textReady.gameObject.SetActive(true);
-		int num = (this.tasks.Length <= 8) ? this.tasks.Length : 8;
+		int scenesInRound = (this.tasks.Length <= 8) ? this.tasks.Length : 8;
 		this.textReady.text = string.Concat(new object[]
 		{
 			"Дорожная ситуация\n",
 			this.taskIndex + 1,
 			" из ",
-			num
+			scenesInRound
 		});
 		this.textResult2.text = string.Concat(new object[]
 		{
 			this.taskIndex + 1,
 			" из ",
-			num
+			scenesInRound
 		});
 		this.textResult2.gameObject.SetActive(false);
 		this.buttonReady.gameObject.SetActive(true);
@@ -544,29 +544,29 @@ public class GameManagerController : MonoBehaviour
 		array = (from x in array
 		orderby random.Next()
 		select x).ToArray<int>();
-		Task[] array2 = new Task[tasks.Length];
-		for (int j = 0; j < array2.Length; j++)
+		Task[] shuffledTasks = new Task[tasks.Length];
+		for (int j = 0; j < shuffledTasks.Length; j++)
 		{
-			array2[j] = tasks[array[j]];
+			shuffledTasks[j] = tasks[array[j]];
 		}
-		tasks = array2;
+		tasks = shuffledTasks;
 	}
 
 	// Token: 0x06000026 RID: 38 RVA: 0x00004214 File Offset: 0x00002414
 	private void FillTasks(string path, out Task[] tasks)
 	{
-		string[] array = this.LoadConfig(path);
-		tasks = new Task[array.Length];
-		for (int i = 0; i < array.Length; i++)
+		string[] lines = this.LoadConfig(path);
+		tasks = new Task[lines.Length];
+		for (int i = 0; i < lines.Length; i++)
 		{
 			// Each config line reads "right;wrong;n": two image names without .jpg, and the
 			// 1-based slot of the correct variant.
-			string[] array2 = array[i].Split(new char[]
+			string[] fields = lines[i].Split(new char[]
 			{
 				';'
 			});
-			tasks[i].rightImage = this.LoadImage(path, array2[0]);
-			tasks[i].wrongImage = this.LoadImage(path, array2[1]);
+			tasks[i].rightImage = this.LoadImage(path, fields[0]);
+			tasks[i].wrongImage = this.LoadImage(path, fields[1]);
 			tasks[i].wrongImageInfo = new WrongImageInfo[4];
 			for (int j = 0; j < tasks[i].wrongImageInfo.Length; j++)
 			{
@@ -575,31 +575,31 @@ public class GameManagerController : MonoBehaviour
 				tasks[i].wrongImageInfo[j].answer = false;
 			}
 			// n is 1-based, so "a;b;3" marks slot index 2. Values outside 1..4 throw.
-			tasks[i].wrongImageInfo[int.Parse(array2[2]) - 1].answer = true;
-			int[] array3 = this.ShuffleAnswers();
-			WrongImageInfo[] array4 = new WrongImageInfo[4];
-			for (int k = 0; k < array4.Length; k++)
+			tasks[i].wrongImageInfo[int.Parse(fields[2]) - 1].answer = true;
+			int[] order = this.ShuffleAnswers();
+			WrongImageInfo[] shuffledInfo = new WrongImageInfo[4];
+			for (int k = 0; k < shuffledInfo.Length; k++)
 			{
-				// Slot k receives entry array3[k]. The answer flag moves with its entry, and so
+				// Slot k receives entry order[k]. The answer flag moves with its entry, and so
 				// does its x and raw-image link.
-				array4[k] = tasks[i].wrongImageInfo[array3[k]];
+				shuffledInfo[k] = tasks[i].wrongImageInfo[order[k]];
 			}
-			tasks[i].wrongImageInfo = array4;
+			tasks[i].wrongImageInfo = shuffledInfo;
 		}
 	}
 
 	// Token: 0x06000027 RID: 39 RVA: 0x000043F0 File Offset: 0x000025F0
 	private Texture2D LoadImage(string path, string name)
 	{
-		Texture2D texture2D = new Texture2D(1024, 768, TextureFormat.RGB24, false);
+		Texture2D texture = new Texture2D(1024, 768, TextureFormat.RGB24, false);
 		// This takes the first file in the folder matching name + ".jpg". It throws if none
 		// exists.
 		string fileName = Directory.GetFiles(path, string.Empty + name + ".jpg")[0];
 		string url = "file://" + fileName;
 		WWW www = new WWW(url);
-		www.LoadImageIntoTexture(texture2D);
+		www.LoadImageIntoTexture(texture);
 		www.Dispose();
-		return texture2D;
+		return texture;
 	}
 
 	// Token: 0x06000028 RID: 40 RVA: 0x00004450 File Offset: 0x00002650
