@@ -14,7 +14,7 @@ public class GameManagerController : MonoBehaviour
 	// (get) Token: 0x06000009 RID: 9 RVA: 0x00002E3C File Offset: 0x0000103C
 	// (set) Token: 0x0600000A RID: 10 RVA: 0x00002E44 File Offset: 0x00001044
 	// (remove) Token: 0x0600000B RID: 11 RVA: 0x00002E7C File Offset: 0x0000107C
-	public event GameManagerController.ButtonDelegate ButtonApplyPressedEvent;
+	public event ButtonDelegate ButtonApplyPressedEvent;
 
 	// Token: 0x0600000C RID: 12 RVA: 0x00002EB4 File Offset: 0x000010B4
 	private void Start()
@@ -231,7 +231,7 @@ public class GameManagerController : MonoBehaviour
 	private void Timer()
 	{
 		// Timer counts up to waitTime (5 s), then stops and resets itself.
-		this.timer = this.timer.AddSeconds((double)Time.deltaTime);
+		this.timer = this.timer.AddSeconds(Time.deltaTime);
 		this.secondsLeft += Time.deltaTime;
 		this.timerText.text = this.timer.ToString("mm:ss");
 		if (this.secondsLeft >= this.waitTime)
@@ -246,21 +246,19 @@ public class GameManagerController : MonoBehaviour
 	// Token: 0x06000016 RID: 22 RVA: 0x000036FC File Offset: 0x000018FC
 	private void TimerRightImage()
 	{
-		this.timerRight = this.timerRight.AddSeconds((double)Time.deltaTime);
+		this.timerRight = this.timerRight.AddSeconds(Time.deltaTime);
 		// The countdown uses whole seconds of the elapsed time. With a 20 s limit, after 3.7 s
 		// Second is 3 and "00:17" is shown.
-		this.secondsRightImageLeft = this.secondsRightImage - (float)this.timerRight.Second;
+		this.secondsRightImageLeft = this.secondsRightImage - this.timerRight.Second;
 		// Values of 10 and above need no leading zero. Smaller values get "00:0" so the display
 		// stays two digits wide.
 		if (this.secondsRightImageLeft >= 10f)
 		{
-			Text text = this.timerText;
-			text.text = "00:" + ((int)this.secondsRightImageLeft).ToString();
+			this.timerText.text = "00:" + (int)this.secondsRightImageLeft;
 		}
 		else
 		{
-			Text text2 = this.timerText;
-			text2.text = "00:0" + ((int)this.secondsRightImageLeft).ToString();
+			this.timerText.text = "00:0" + (int)this.secondsRightImageLeft;
 		}
 		// The phase ends at -1, when Second reaches limit + 1. For a 20 s limit that is after
 		// about 21 s. SkipRightImage then overwrites the transient "00:0-1" with "00:00".
@@ -273,19 +271,17 @@ public class GameManagerController : MonoBehaviour
 	// Token: 0x06000017 RID: 23 RVA: 0x000037B4 File Offset: 0x000019B4
 	private void TimerWrongImages()
 	{
-		this.timerWrong = this.timerWrong.AddSeconds((double)Time.deltaTime);
+		this.timerWrong = this.timerWrong.AddSeconds(Time.deltaTime);
 		// This uses the same whole-second countdown as TimerRightImage. A 10 s limit ends after
 		// about 11 s.
-		this.secondsWrongImageLeft = this.secondsWrongImage - (float)this.timerWrong.Second;
+		this.secondsWrongImageLeft = this.secondsWrongImage - this.timerWrong.Second;
 		if (this.secondsWrongImageLeft >= 10f)
 		{
-			Text text = this.timerText;
-			text.text = "00:" + ((int)this.secondsWrongImageLeft).ToString();
+			this.timerText.text = "00:" + (int)this.secondsWrongImageLeft;
 		}
 		else
 		{
-			Text text2 = this.timerText;
-			text2.text = "00:0" + ((int)this.secondsWrongImageLeft).ToString();
+			this.timerText.text = "00:0" + (int)this.secondsWrongImageLeft;
 		}
 		if (this.secondsWrongImageLeft <= -1f)
 		{
@@ -298,7 +294,7 @@ public class GameManagerController : MonoBehaviour
 	{
 		// The overall time runs from the end of memorising until Apply is pressed. Because it is
 		// only zeroed at Finish and restart, it accumulates across all scenes of a round.
-		this.timerGeneral = this.timerGeneral.AddSeconds((double)Time.deltaTime);
+		this.timerGeneral = this.timerGeneral.AddSeconds(Time.deltaTime);
 		this.timerTextGeneral.text = this.timerGeneral.ToString("mm:ss");
 	}
 
@@ -318,7 +314,7 @@ public class GameManagerController : MonoBehaviour
 		{
 			// The i-th button takes the i-th raw image as its target graphic, so the two arrays
 			// must be the same length.
-			buttons[i].targetGraphic = rawImages[i].GetComponent<Graphic>();
+			buttons[i].targetGraphic = rawImages[i];
 		}
 	}
 
@@ -367,7 +363,7 @@ public class GameManagerController : MonoBehaviour
 	{
 		// The choice is compared with the raw image linked to the entry marked as the answer. The
 		// loop returns at the first marked entry, so only one entry is expected to be true.
-		Graphic targetGraphic = button.GetComponent<Button>().targetGraphic;
+		Graphic targetGraphic = button.targetGraphic;
 		for (int i = 0; i < this.tasks[this.taskIndex].wrongImageInfo.Length; i++)
 		{
 			if (this.tasks[this.taskIndex].wrongImageInfo[i].answer)
@@ -513,7 +509,7 @@ public class GameManagerController : MonoBehaviour
 		System.Random random = new System.Random(DateTime.Now.Millisecond);
 		array = (from x in array
 		orderby random.Next()
-		select x).ToArray<int>();
+		select x).ToArray();
 		// An order is rejected while any neighbours ascend by one. For example, [2,3,0,1] is
 		// rejected and [1,3,0,2] is kept. Setting j to -1 rescans from the start after each
 		// reshuffle.
@@ -523,7 +519,7 @@ public class GameManagerController : MonoBehaviour
 			{
 				array = (from x in array
 				orderby random.Next()
-				select x).ToArray<int>();
+				select x).ToArray();
 				j = -1;
 			}
 		}
@@ -543,7 +539,7 @@ public class GameManagerController : MonoBehaviour
 		System.Random random = new System.Random(DateTime.Now.Millisecond);
 		array = (from x in array
 		orderby random.Next()
-		select x).ToArray<int>();
+		select x).ToArray();
 		Task[] shuffledTasks = new Task[tasks.Length];
 		for (int j = 0; j < shuffledTasks.Length; j++)
 		{
@@ -561,10 +557,7 @@ public class GameManagerController : MonoBehaviour
 		{
 			// Each config line reads "right;wrong;n": two image names without .jpg, and the
 			// 1-based slot of the correct variant.
-			string[] fields = lines[i].Split(new char[]
-			{
-				';'
-			});
+			string[] fields = lines[i].Split(';');
 			tasks[i].rightImage = this.LoadImage(path, fields[0]);
 			tasks[i].wrongImage = this.LoadImage(path, fields[1]);
 			tasks[i].wrongImageInfo = new WrongImageInfo[4];
@@ -594,7 +587,7 @@ public class GameManagerController : MonoBehaviour
 		Texture2D texture = new Texture2D(1024, 768, TextureFormat.RGB24, false);
 		// This takes the first file in the folder matching name + ".jpg". It throws if none
 		// exists.
-		string fileName = Directory.GetFiles(path, string.Empty + name + ".jpg")[0];
+		string fileName = Directory.GetFiles(path, name + ".jpg")[0];
 		string url = "file://" + fileName;
 		WWW www = new WWW(url);
 		www.LoadImageIntoTexture(texture);
@@ -626,7 +619,7 @@ public class GameManagerController : MonoBehaviour
 	{
 		// In Win32, nCmdShow 2 is SW_SHOWMINIMIZED, so the game window is minimised after the link
 		// opens.
-		GameManagerController.ShowWindow(GameManagerController.GetActiveWindow(), 2);
+		ShowWindow(GetActiveWindow(), 2);
 	}
 
 	// Token: 0x0600002D RID: 45

@@ -17,7 +17,7 @@ public class SetCursor : MonoBehaviour, IPointerEnterHandler, IEventSystemHandle
 	{
 		// The hand cursor appears only over a button that is interactable. A dimmed button keeps
 		// the arrow.
-		if (base.GetComponent<Button>().interactable)
+		if (this.GetComponent<Button>().interactable)
 		{
 			Cursor.SetCursor(this.cursor_hand_pointer, Vector2.zero, CursorMode.Auto);
 		}
